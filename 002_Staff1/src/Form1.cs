@@ -58,6 +58,7 @@ namespace Staff1
             fNo2.Text = reader.GetValue(0).ToString();
             pNo2.Text = reader.GetValue(1).ToString();
             conn.Close();
+            new EVVITOR1.Form2(fNo2.Text).Show();
         }
 
         /// <summary>
