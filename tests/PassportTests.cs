@@ -28,16 +28,21 @@ public class PassportTests
         return form;
     }
 
-    static string ChipSerial(string fileNo)
+    static object Sql(string user, string sql, string fileNo)
     {
-        using (OdbcConnection conn = new OdbcConnection("dsn=Passport Data;uid=pdviewer;pwd=YOUR_PASSWORD;"))
+        using (OdbcConnection conn = new OdbcConnection("dsn=Passport Data;" + user))
         {
             OdbcCommand cmd = conn.CreateCommand();
-            cmd.CommandText = "SELECT chip_serial_no FROM pdata WHERE file_number = ?";
+            cmd.CommandText = sql;
             cmd.Parameters.AddWithValue("@file_number", fileNo);
             conn.Open();
-            return cmd.ExecuteScalar().ToString();
+            return cmd.ExecuteScalar();
         }
+    }
+
+    static string ChipSerial(string fileNo)
+    {
+        return Sql("uid=pdviewer;pwd=YOUR_PASSWORD;", "SELECT chip_serial_no FROM pdata WHERE file_number = ?", fileNo).ToString();
     }
 
     static string NewCardFolder(string serial)
@@ -123,14 +128,7 @@ public class PassportTests
         }
         finally
         {
-            using (OdbcConnection conn = new OdbcConnection("dsn=Passport Data;uid=app_user;pwd=<password>;"))
-            {
-                OdbcCommand cmd = conn.CreateCommand();
-                cmd.CommandText = "UPDATE pdata SET chip_serial_no = NULL WHERE file_number = ?";
-                cmd.Parameters.AddWithValue("@file_number", "FN1001");
-                conn.Open();
-                cmd.ExecuteNonQuery();
-            }
+            Sql("uid=app_user;pwd=<password>;", "UPDATE pdata SET chip_serial_no = NULL WHERE file_number = ?", "FN1001");
             Directory.Delete(card, true);
         }
     }
