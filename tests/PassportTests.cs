@@ -72,6 +72,10 @@ public class PassportTests
         using (Form1 form = new Form1())
         {
             form.Show();
+            Find<Button>(form, "go").PerformClick();
+            Assert.Equal("Not Available", Find<Label>(form, "fNo2").Text);
+            Assert.Empty(Application.OpenForms.OfType<Form2>());
+
             Find<ComboBox>(form, "newPassNo").SelectedItem = "K4821937";
             Find<Button>(form, "go").PerformClick();
             Assert.Equal("FN1001", Find<Label>(form, "fNo2").Text);

@@ -37,11 +37,12 @@ namespace Staff1
         }
 
         /// <summary>
-        /// Expects a passport to be picked in newPassNo first; with none selected, SelectedItem is
-        /// null.
+        /// Does nothing until a passport is picked in newPassNo.
         /// </summary>
         private void go_Click(object sender, EventArgs e)
         {
+            if (newPassNo.SelectedItem == null)
+                return;
             OdbcConnection conn = null;
             OdbcCommand cmd = null;
             OdbcDataReader reader = null;
