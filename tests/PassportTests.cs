@@ -92,6 +92,11 @@ public class PassportTests
             Find<Button>(view, "button1").PerformClick();
             Assert.True(view.IsDisposed);
         }
+        using (Form2 none = new Form2("FN9999"))
+        {
+            none.Show();
+            Assert.Equal("Not Available", Find<Label>(none, "fName2").Text);
+        }
     }
 
     [Fact]

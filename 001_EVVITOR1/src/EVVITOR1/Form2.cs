@@ -535,9 +535,12 @@ namespace EVVITOR1
             // to disk whatever length GetBytes reports.
             Imagelength = 66560;  //size of image
             data = new byte[Imagelength];
-            // Only the first matching row is shown; the field lookups below expect this call to
-            // have landed on a row.
-            reader.Read();
+            // Only the first matching row is shown; with no matching row the labels keep their texts.
+            if (!reader.Read())
+            {
+                conn.Close();
+                return;
+            }
 
             // Columns are found by name, so the column order returned by SELECT * does not matter;
             // a DBNull value shows as empty text.
