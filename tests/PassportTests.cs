@@ -5,6 +5,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using EVVITOR1;
+using garmenix;
 using Staff1;
 using Xunit;
 
@@ -140,6 +141,23 @@ public class PassportTests
             Sql("uid=app_user;pwd=<password>;", "UPDATE pdata SET chip_serial_no = NULL WHERE file_number = ?", "FN1001");
             Directory.Delete(card, true);
         }
+    }
+
+    // The write reads the names through PassportInfo; each one it finds must close its connection.
+    // Each PassportInfo holds its last connection, so the count does not wait on the collector.
+    [Fact]
+    public unsafe void NamesFoundLeaveNoConnectionOpen()
+    {
+        PassportInfo father = new PassportInfo(), mother = new PassportInfo(), spouse = new PassportInfo();
+        byte* name = stackalloc byte[1024];
+        fixed (byte* fileNo = Encoding.ASCII.GetBytes("FN1002\0"))
+        {
+            Assert.Equal(10, father.getFathersName((sbyte*)fileNo, name));
+            Assert.Equal(10, mother.getMothersName((sbyte*)fileNo, name));
+            Assert.Equal(11, spouse.getSpouseName((sbyte*)fileNo, name));
+        }
+        Assert.Equal(1L, Sql("uid=dbuser;pwd=<password>;", "SELECT COUNT(*) FROM information_schema.processlist WHERE user = ?", "dbuser"));
+        GC.KeepAlive(new[] { father, mother, spouse });
     }
 
     [Fact]

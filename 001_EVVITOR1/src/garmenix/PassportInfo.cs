@@ -502,6 +502,7 @@ namespace garmenix
                 Reader.GetBytes(0, 0, temp, 0, len);
                 for (i = 0; i < len; i++)
                     fname[i] = temp[i];
+                freeConnection();
                 return len;
             }
             else
@@ -543,6 +544,7 @@ namespace garmenix
                     Reader.GetBytes(0, 0, temp, 0, len);
                     for (i = 0; i < len; i++)
                         mname[i] = temp[i];
+                    freeConnection();
                     return len;
                 }
             }
@@ -585,6 +587,7 @@ namespace garmenix
                     Reader.GetBytes(0, 0, temp, 0, len);
                     for (i = 0; i < len; i++)
                         sname[i] = temp[i];
+                    freeConnection();
                     return len;
                 }
             }
