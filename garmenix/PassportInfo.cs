@@ -72,7 +72,7 @@ namespace garmenix
             temp = new byte[9];
             temp.Initialize();
             Reader.Close();
-            Reader = (OdbcDataReader)command.ExecuteReader();
+            Reader = command.ExecuteReader();
             Reader.Read();
             Reader.GetBytes(0, 0, temp, 0, 9);
             for (i = 0; i < 9; i++)
@@ -98,7 +98,7 @@ namespace garmenix
             len = Reader.GetValue(0).ToString().Length;
             temp = new byte[len];
             Reader.Close();
-            Reader = (OdbcDataReader)command.ExecuteReader();
+            Reader = command.ExecuteReader();
             Reader.Read();
             Reader.GetBytes(0, 0, temp, 0, len);
             for (i = 0; i < len; i++)
@@ -124,7 +124,7 @@ namespace garmenix
             len = Reader.GetValue(0).ToString().Length;
             temp = new byte[len];
             Reader.Close();
-            Reader = (OdbcDataReader)command.ExecuteReader();
+            Reader = command.ExecuteReader();
             Reader.Read();
             Reader.GetBytes(0, 0, temp, 0, len);
             for (i = 0; i < len; i++)
@@ -159,7 +159,7 @@ namespace garmenix
             temp = new byte[len];
             temp.Initialize();
             Reader.Close();
-            Reader = (OdbcDataReader)command.ExecuteReader();
+            Reader = command.ExecuteReader();
             Reader.Read();
             Reader.GetBytes(0, 0, temp, 0, len);
             for (i = 0; i < len; i++)
@@ -187,7 +187,7 @@ namespace garmenix
             temp = new byte[len];
             temp.Initialize();
             Reader.Close();
-            Reader = (OdbcDataReader)command.ExecuteReader();
+            Reader = command.ExecuteReader();
             Reader.Read();
             Reader.GetBytes(0, 0, temp, 0, len);
             for (i = 0; i < len; i++)
@@ -221,7 +221,7 @@ namespace garmenix
             temp = new byte[len];
             temp.Initialize();
             Reader.Close();
-            Reader = (OdbcDataReader)command.ExecuteReader();
+            Reader = command.ExecuteReader();
             Reader.Read();
             Reader.GetBytes(0, 0, temp, 0, len);
             for (i = 0; i < len; i++)
@@ -275,7 +275,7 @@ namespace garmenix
             temp = new byte[len];
             temp.Initialize();
             Reader.Close();
-            Reader = (OdbcDataReader)command.ExecuteReader();
+            Reader = command.ExecuteReader();
             while (row >= 0)
             {
                 Reader.Read();
@@ -307,7 +307,7 @@ namespace garmenix
             temp = new byte[len];
             temp.Initialize();
             Reader.Close();
-            Reader = (OdbcDataReader)command.ExecuteReader();
+            Reader = command.ExecuteReader();
             Reader.Read();
             Reader.GetBytes(0, 0, temp, 0, len);
             for (i = 0; i < len; i++)
@@ -339,7 +339,7 @@ namespace garmenix
             temp = new byte[len];
             temp.Initialize();
             Reader.Close();
-            Reader = (OdbcDataReader)command.ExecuteReader();
+            Reader = command.ExecuteReader();
             Reader.Read();
             Reader.GetBytes(0, 0, temp, 0, len);
             for (i = 0; i < len; i++)
@@ -366,7 +366,7 @@ namespace garmenix
             temp = new byte[len];
             temp.Initialize();
             Reader.Close();
-            Reader = (OdbcDataReader)command.ExecuteReader();
+            Reader = command.ExecuteReader();
             Reader.Read();
             Reader.GetBytes(0, 0, temp, 0, len);
             for (i = 0; i < len; i++)
@@ -393,7 +393,7 @@ namespace garmenix
             temp = new byte[len];
             temp.Initialize();
             Reader.Close();
-            Reader = (OdbcDataReader)command.ExecuteReader();
+            Reader = command.ExecuteReader();
             Reader.Read();
             Reader.GetBytes(0, 0, temp, 0, len);
             for (i = 0; i < len; i++)
@@ -425,7 +425,7 @@ namespace garmenix
             temp = new byte[len];
             temp.Initialize();
             Reader.Close();
-            Reader = (OdbcDataReader)command.ExecuteReader();
+            Reader = command.ExecuteReader();
             Reader.Read();
             Reader.GetBytes(0, 0, temp, 0, len);
             for (i = 0; i < len; i++)
@@ -463,7 +463,7 @@ namespace garmenix
             temp = new byte[len];
             temp.Initialize();
             Reader.Close();
-            Reader = (OdbcDataReader)command.ExecuteReader();
+            Reader = command.ExecuteReader();
             Reader.Read();
             Reader.GetBytes(0, 0, temp, 0, len);
             for (i = 0; i < len; i++)
@@ -497,7 +497,7 @@ namespace garmenix
                 temp = new byte[len];
                 temp.Initialize();
                 Reader.Close();
-                Reader = (OdbcDataReader)command.ExecuteReader();
+                Reader = command.ExecuteReader();
                 Reader.Read();
                 Reader.GetBytes(0, 0, temp, 0, len);
                 for (i = 0; i < len; i++)
@@ -539,7 +539,7 @@ namespace garmenix
                     temp = new byte[len];
                     temp.Initialize();
                     Reader.Close();
-                    Reader = (OdbcDataReader)command.ExecuteReader();
+                    Reader = command.ExecuteReader();
                     Reader.Read();
                     Reader.GetBytes(0, 0, temp, 0, len);
                     for (i = 0; i < len; i++)
@@ -582,7 +582,7 @@ namespace garmenix
                     temp = new byte[len];
                     temp.Initialize();
                     Reader.Close();
-                    Reader = (OdbcDataReader)command.ExecuteReader();
+                    Reader = command.ExecuteReader();
                     Reader.Read();
                     Reader.GetBytes(0, 0, temp, 0, len);
                     for (i = 0; i < len; i++)
@@ -623,7 +623,7 @@ namespace garmenix
                 temp = new byte[len];
                 temp.Initialize();
                 Reader.Close();
-                Reader = (OdbcDataReader)command.ExecuteReader();
+                Reader = command.ExecuteReader();
                 Reader.Read();
                 Reader.GetBytes(0, 0, temp, 0, len);
                 for (i = 0; i < len; i++)
