@@ -61,14 +61,12 @@ namespace garmenix
             Console.WriteLine(x);
             temp = null;
             setConnection();
-            x = new string(fileNo);
             query = "SELECT passport_no from pdata where file_number = ?";
             command.CommandText = query;
             command.Parameters.AddWithValue("@file_number", x);
             connection.Open();
             Reader = command.ExecuteReader();
             Reader.Read();
-            var nLen = Reader.GetValue(0).ToString().Length;
             temp = new byte[9];
             temp.Initialize();
             Reader.Close();
@@ -234,7 +232,6 @@ namespace garmenix
         {
             String x = null;
             Int32 nRow;
-            int len;
             setConnection();
             x = new string(fileNo);
             query = "SELECT COUNT(*) from alias where file_number = ?";
@@ -244,8 +241,7 @@ namespace garmenix
             Reader = command.ExecuteReader();
             Reader.Read();
              others[0] = (byte) Reader.GetInt32(0);
-             len = Reader.GetValue(0).ToString().Length;
-             *sizebuf = len;
+             *sizebuf = Reader.GetValue(0).ToString().Length;
             nRow = Reader.GetInt32(0);
             freeConnection();
             return nRow;
