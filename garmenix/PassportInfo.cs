@@ -34,13 +34,13 @@ namespace garmenix
         {
             int i;
             byte[] temp;
-            String x = null;
+            String fileNumber = null;
             temp = null;
             setConnection();
-            x = new string(fileNo);
+            fileNumber = new string(fileNo);
             query = "SELECT truncated_name from pdata where file_number = ?";
             command.CommandText = query;
-            command.Parameters.AddWithValue("@file_number", x);
+            command.Parameters.AddWithValue("@file_number", fileNumber);
                 connection.Open();
             Reader = command.ExecuteReader();
             Reader.Read();
@@ -57,13 +57,13 @@ namespace garmenix
         {
             int i;
             byte[] temp;
-            var x = new string(fileNo);
-            Console.WriteLine(x);
+            var fileNumber = new string(fileNo);
+            Console.WriteLine(fileNumber);
             temp = null;
             setConnection();
             query = "SELECT passport_no from pdata where file_number = ?";
             command.CommandText = query;
-            command.Parameters.AddWithValue("@file_number", x);
+            command.Parameters.AddWithValue("@file_number", fileNumber);
             connection.Open();
             Reader = command.ExecuteReader();
             Reader.Read();
@@ -83,13 +83,13 @@ namespace garmenix
         {
             int i,len;
             byte[] temp;
-            String x = null;
+            String fileNumber = null;
             temp = null;
             setConnection();
-            x = new string(fileNo);
+            fileNumber = new string(fileNo);
             query = "SELECT nationality from pdata where file_number = ?";
             command.CommandText = query;
-            command.Parameters.AddWithValue("@file_number", x);
+            command.Parameters.AddWithValue("@file_number", fileNumber);
             connection.Open();
             Reader = command.ExecuteReader();
             Reader.Read();
@@ -109,13 +109,13 @@ namespace garmenix
         {
             int i,len;
             byte[] temp;
-            String x = null;
+            String fileNumber = null;
             temp = null;
             setConnection();
-            x = new string(fileNo);
+            fileNumber = new string(fileNo);
             query = "SELECT dob_yyyymmdd from pdata where file_number = ?";
             command.CommandText = query;
-            command.Parameters.AddWithValue("@file_number", x);
+            command.Parameters.AddWithValue("@file_number", fileNumber);
             connection.Open();
             Reader = command.ExecuteReader();
             Reader.Read();
@@ -142,14 +142,14 @@ namespace garmenix
         {
             int i;
             byte[] temp;
-            String x = null;
+            String fileNumber = null;
             int len;
             temp = null;
             setConnection();
-            x = new string(fileNo);
+            fileNumber = new string(fileNo);
             query = "SELECT sex from pdata where file_number = ?";
             command.CommandText = query;
-            command.Parameters.AddWithValue("@file_number", x);
+            command.Parameters.AddWithValue("@file_number", fileNumber);
             connection.Open();
             Reader = command.ExecuteReader();
             Reader.Read();
@@ -170,14 +170,14 @@ namespace garmenix
         {
             int i;
             byte[] temp;
-            String x = null;
+            String fileNumber = null;
             int len;
             temp = null;
             setConnection();
-            x = new string(fileNo);
+            fileNumber = new string(fileNo);
             query = "SELECT date_expiry from pdata where file_number = ?";
             command.CommandText = query;
-            command.Parameters.AddWithValue("@file_number", x);
+            command.Parameters.AddWithValue("@file_number", fileNumber);
             connection.Open();
             Reader = command.ExecuteReader();
             Reader.Read();
@@ -205,13 +205,13 @@ namespace garmenix
         {
             int i, len;
             byte[] temp;
-            String x = null;
+            String fileNumber = null;
             temp = null;
             setConnection();
-            x = new string(fileNo);
+            fileNumber = new string(fileNo);
             query = "SELECT full_name from pdata where file_number = ?";
             command.CommandText = query;
-            command.Parameters.AddWithValue("@file_number", x);
+            command.Parameters.AddWithValue("@file_number", fileNumber);
             connection.Open();
             Reader = command.ExecuteReader();
             Reader.Read();
@@ -230,13 +230,13 @@ namespace garmenix
 
         unsafe public int getNumOtherNames(sbyte *fileNo,byte *others,int *sizebuf)
         {
-            String x = null;
+            String fileNumber = null;
             Int32 nRow;
             setConnection();
-            x = new string(fileNo);
+            fileNumber = new string(fileNo);
             query = "SELECT COUNT(*) from alias where file_number = ?";
             command.CommandText = query;
-            command.Parameters.AddWithValue("@file_number", x);
+            command.Parameters.AddWithValue("@file_number", fileNumber);
             connection.Open();
             Reader = command.ExecuteReader();
             Reader.Read();
@@ -250,16 +250,16 @@ namespace garmenix
         unsafe public int getOtherName(sbyte *fileNo,byte *otherName,int i)
         {
             int j;
-            String x = null;
+            String fileNumber = null;
             byte[] temp;
             int len;
             int row = i;
             temp = null;
             setConnection();
-            x = new string(fileNo);
+            fileNumber = new string(fileNo);
             query = "SELECT alias_name from alias where file_number = ?";
             command.CommandText = query;
-            command.Parameters.AddWithValue("@file_number", x);
+            command.Parameters.AddWithValue("@file_number", fileNumber);
             connection.Open();
             Reader = command.ExecuteReader();
             while (i >= 0)
@@ -288,14 +288,14 @@ namespace garmenix
         {
             int i;
             byte[] temp;
-            String x = null;
+            String fileNumber = null;
             int len;
             temp = null;
             setConnection();
-            x = new string(fileNo);
+            fileNumber = new string(fileNo);
             query = "SELECT dob_yyyymmdd from pdata where file_number = ?";
             command.CommandText = query;
-            command.Parameters.AddWithValue("@file_number", x);
+            command.Parameters.AddWithValue("@file_number", fileNumber);
             connection.Open();
             Reader = command.ExecuteReader();
             Reader.Read();
@@ -321,13 +321,13 @@ namespace garmenix
         {
             int i, len;
             byte[] temp;
-            String x = null;
+            String fileNumber = null;
             temp = null;
             setConnection();
-            x = new string(fileNo);
+            fileNumber = new string(fileNo);
             query = "SELECT place_of_birth from pdata where file_number = ?";
             command.CommandText = query;
-            command.Parameters.AddWithValue("@file_number", x);
+            command.Parameters.AddWithValue("@file_number", fileNumber);
             connection.Open();
             Reader = command.ExecuteReader();
             Reader.Read();
@@ -348,13 +348,13 @@ namespace garmenix
         {
             int i, len;
             byte[] temp;
-            String x = null;
+            String fileNumber = null;
             temp = null;
             setConnection();
-            x = new string(fileNo);
+            fileNumber = new string(fileNo);
             query = "SELECT permanent_address from pdata where file_number = ?";
             command.CommandText = query;
-            command.Parameters.AddWithValue("@file_number", x);
+            command.Parameters.AddWithValue("@file_number", fileNumber);
             connection.Open();
             Reader = command.ExecuteReader();
             Reader.Read();
@@ -375,13 +375,13 @@ namespace garmenix
         {
             int i, len;
             byte[] temp;
-            String x = null;
+            String fileNumber = null;
             temp = null;
             setConnection();
-            x = new string(fileNo);
+            fileNumber = new string(fileNo);
             query = "SELECT date_issue from pdata where file_number = ?";
             command.CommandText = query;
-            command.Parameters.AddWithValue("@file_number", x);
+            command.Parameters.AddWithValue("@file_number", fileNumber);
             connection.Open();
             Reader = command.ExecuteReader();
             Reader.Read();
@@ -407,13 +407,13 @@ namespace garmenix
         {
             int i, len;
             byte[] temp;
-            String x = null;
+            String fileNumber = null;
             temp = null;
             setConnection();
-            x = new string(fileNo);
+            fileNumber = new string(fileNo);
             query = "SELECT personalization_timestamp from pdata where file_number = ?";
             command.CommandText = query;
-            command.Parameters.AddWithValue("@file_number", x);
+            command.Parameters.AddWithValue("@file_number", fileNumber);
             connection.Open();
             Reader = command.ExecuteReader();
             Reader.Read();
@@ -445,13 +445,13 @@ namespace garmenix
         {
             int i, len;
             byte[] temp;
-            String x = null;
+            String fileNumber = null;
             temp = null;
             setConnection();
-            x = new string(fileNo);
+            fileNumber = new string(fileNo);
             query = "SELECT place_issue from pdata where file_number = ?";
             command.CommandText = query;
-            command.Parameters.AddWithValue("@file_number", x);
+            command.Parameters.AddWithValue("@file_number", fileNumber);
             connection.Open();
             Reader = command.ExecuteReader();
             Reader.Read();
@@ -472,14 +472,14 @@ namespace garmenix
         {
             int i;
             byte[] temp;
-            String x = null;
+            String fileNumber = null;
             int len;
             temp = null;
             setConnection();
-            x = new string(fileNo);
+            fileNumber = new string(fileNo);
             query = "SELECT father_name from pdata where file_number = ?";
             command.CommandText = query;
-            command.Parameters.AddWithValue("@file_number", x);
+            command.Parameters.AddWithValue("@file_number", fileNumber);
             connection.Open();
             Reader = command.ExecuteReader();
             if (Reader.Read())
@@ -512,14 +512,14 @@ namespace garmenix
         {
             int i;
             byte[] temp;
-            String x = null;
+            String fileNumber = null;
             int len;
             temp = null;
             setConnection();
-            x = new string(fileNo);
+            fileNumber = new string(fileNo);
             query = "SELECT mother_name from pdata where file_number = ?";
             command.CommandText = query;
-            command.Parameters.AddWithValue("@file_number", x);
+            command.Parameters.AddWithValue("@file_number", fileNumber);
             connection.Open();
             Reader = command.ExecuteReader();
             if (Reader.Read())
@@ -555,14 +555,14 @@ namespace garmenix
         {
             int i;
             byte[] temp;
-            String x = null;
+            String fileNumber = null;
             int len;
             temp = null;
             setConnection();
-            x = new string(fileNo);
+            fileNumber = new string(fileNo);
             query = "SELECT spouse_name from pdata where file_number = ?";
             command.CommandText = query;
-            command.Parameters.AddWithValue("@file_number", x);
+            command.Parameters.AddWithValue("@file_number", fileNumber);
             connection.Open();
             Reader = command.ExecuteReader();
             if (Reader.Read())
@@ -598,14 +598,14 @@ namespace garmenix
         {
             int i;
             byte[] temp;
-            String x = null;
+            String fileNumber = null;
             int len;
             temp = null;
             setConnection();
-            x = new string(fileNo);
+            fileNumber = new string(fileNo);
             query = "SELECT old_passport_no from pdata where file_number = ?";
             command.CommandText = query;
-            command.Parameters.AddWithValue("@file_number", x);
+            command.Parameters.AddWithValue("@file_number", fileNumber);
             connection.Open();
             Reader = command.ExecuteReader();
             if (Reader.Read())
